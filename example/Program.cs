@@ -7,12 +7,11 @@ using UnityEngine;
 Scene.Load();
 for(string line; (line = Console.ReadLine()) != null;)
 {
-	MethodInfo method = typeof(Main).GetMethod(line, Type.EmptyTypes);
 	if(float.TryParse(line, CultureInfo.InvariantCulture, out float seconds))
 	{
 		Scene.Run(seconds);
 	}
-	else if(method != null)
+	else if(typeof(Main).GetMethod(line, Type.EmptyTypes) is MethodInfo method)
 	{
 		method.Invoke(Scene.main, null);
 	}
@@ -41,7 +40,7 @@ public static class Scene
 	public static void Run(float seconds)
 	{
 		Time.deltaTime = 1f / 64;
-		for(int frame = 0; frame < Math.Round(seconds * 64); frame++)
+		for(double frame = Math.Round(seconds * 64); frame > 0; frame--)
 		{
 			Call("Update");
 		}

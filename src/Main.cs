@@ -96,7 +96,7 @@ public class Main : MonoBehaviour
 			// during a drag instead of restarting.
 			if(spiderMove == false)
 			{
-				tmpSpiderMoveTimer += 1*Time.deltaTime;
+				tmpSpiderMoveTimer += Time.deltaTime;
 				if(tmpSpiderMoveTimer >= spiderMoveDelay)
 				{
 					tmpSpiderMoveTimer = 0;
